@@ -1,0 +1,8 @@
+using Quest.DataCompare.PL;
+
+namespace Quest.DataCompare.PLDB2
+{
+    public class CNSDB2Database : TADatabase
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Quest.DataCompare.PL.Enumerators
+{
+    public enum ServerOS
+    {
+        LUW,
+        zOS
+    }
+}

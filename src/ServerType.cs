@@ -1,0 +1,7 @@
+namespace Quest.DataCompare.PL.Enumerators
+{
+    public enum ServerType
+    {
+        DB2
+    }
+}

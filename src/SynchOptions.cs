@@ -1,0 +1,6 @@
+namespace Quest.DataCompare.PL.DataCompareOptions
+{
+    public class SynchOptions
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Quest.DataCompare.PL
+{
+    public class TAConnection
+    {
+        public TAConnectionParameters Parameters { get; } = new TAConnectionParameters();
+    }
+}
