@@ -18,7 +18,7 @@ namespace Quest.DataCompare.PLDB2
             result.Append("SET SCHEMA " + Quote(this.Connection.Parameters.CurrentDB) + ";");
             // On z/OS the schema alone does not set the authorization ID, so the SQLID is also set
             // to the same name; other platforms get only SET SCHEMA.
-            if ((this.m_ioConnection as CNSDB2Connection) != null && (this.m_ioConnection as CNSDB2Connection).ServerOSType == ServerOS.zOS)
+            if ((this.m_ioConnection as CNSDB2Connection)?.ServerOSType == ServerOS.zOS)
             {
                 string currentDB = this.Connection.Parameters.CurrentDB;
                 result.Append(Environment.NewLine);
