@@ -20,11 +20,10 @@ namespace Quest.DataCompare.PLDB2
             // to the same name; other platforms get only SET SCHEMA.
             if ((this.m_ioConnection as CNSDB2Connection)?.ServerOSType == ServerOS.zOS)
             {
-                string currentDB = this.Connection.Parameters.CurrentDB;
                 result.Append(Environment.NewLine);
                 // The value is a string literal, so single quotes are doubled; a null CurrentDB
                 // yields an empty literal.
-                result.Append("SET CURRENT SQLID = '" + (currentDB == null ? null : currentDB.Replace("'", "''")) + "';");
+                result.Append("SET CURRENT SQLID = '" + this.Connection.Parameters.CurrentDB?.Replace("'", "''") + "';");
             }
             return result.ToString();
         }
